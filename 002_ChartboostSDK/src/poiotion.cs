@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class poiotion : MonoBehaviour {
+
+	GUITexture cam;
+
+	void Start () {
+
+		cam = GetComponent<GUITexture>() as GUITexture;
+
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		// Redone every frame so the inset follows resolution changes. It is 7% of each screen
+		// dimension, placed at 5% and 88% of width and height.
+		cam.pixelInset = new Rect(Screen.width*0.05f, Screen.height*0.88f,
+		                                  Screen.width*0.07f, Screen.height*0.07f);
+
+	}
+}
