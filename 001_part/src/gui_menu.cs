@@ -284,25 +284,25 @@ public class gui_menu : MonoBehaviour
 		
 		// Exactly one mode flag is left true so the flight scene at build index 2 can tell which
 		// mission was chosen.
-		takeOffMode = true;
-		landingMode = false;
-		midAirMode = false;
+		menu.takeOffMode = true;
+		menu.landingMode = false;
+		menu.midAirMode = false;
 		Application.LoadLevel (2);
 	}
 	////////////////////////
 	public virtual void landing(){
 		
-		landingMode = true;
-		takeOffMode = false;
-		midAirMode = false;
+		menu.landingMode = true;
+		menu.takeOffMode = false;
+		menu.midAirMode = false;
 		Application.LoadLevel (2);
 	}
 	////////////////////////
 	public virtual void midAir(){
 		
-		midAirMode = true;
-		landingMode = false;
-		takeOffMode = false;
+		menu.midAirMode = true;
+		menu.landingMode = false;
+		menu.takeOffMode = false;
 		Application.LoadLevel (2);
 	}
     //////////////////////////////////////////

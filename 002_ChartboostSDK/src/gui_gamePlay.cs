@@ -35,7 +35,7 @@ public class gui_gamePlay : MonoBehaviour {
 		pauseButton.SetActive(true);
 		pauseMenu.SetActive(false);
 		IsPause =false;
-		// Tilt wins over ButtonOn; if neither is "True", the scene's own activation stays.
+		// Tilt wins over buttonOn; if neither is "True", the scene's own activation stays.
 		// GameObject.Find only sees active objects, so these paths must be active.
 		if(PlayerPrefs.GetString("tiltOn")=="True")
 		{
@@ -45,7 +45,7 @@ public class gui_gamePlay : MonoBehaviour {
 			GameObject.Find("Dual Joysticks/joystickbg").SetActive(false);
 			
 		}
-		else if(PlayerPrefs.GetString("ButtonOn")=="True"){
+		else if(PlayerPrefs.GetString("buttonOn")=="True"){
 			JoyStickGO.SetActive(true);
 			TiltGO.SetActive(false);
 			GameObject.Find("Dual Joysticks/LeftJoystick").SetActive(true);
