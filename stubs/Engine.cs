@@ -108,7 +108,7 @@ namespace UnityEngine
 
 		static List<MonoBehaviour> Scripts() => objects.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
 
-		static bool Live(MonoBehaviour s) => s.enabled && s.gameObject.activeInHierarchy && objects.Contains(s.gameObject);
+		static bool Live(MonoBehaviour s) => s.enabled && s.gameObject.activeInHierarchy;
 
 		static void Each(string method)
 		{
