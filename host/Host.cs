@@ -51,7 +51,7 @@ public static class Host
 				Engine.Click(float.Parse(w[1]), float.Parse(w[2]));
 				break;
 			case "touch":
-				Engine.Finger(float.Parse(w[1]), float.Parse(w[2]), Enum.Parse<TouchPhase>(w[3], true));
+				Engine.Finger(float.Parse(w[1]), float.Parse(w[2]), Enum.Parse<TouchPhase>(w[3], true), w.Length > 4 ? int.Parse(w[4]) : 0);
 				break;
 			case "key":
 				Engine.Key(Enum.Parse<KeyCode>(w[1]));

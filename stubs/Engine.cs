@@ -25,10 +25,15 @@ namespace UnityEngine
 		/// <summary>Points as GUI rects count them, x from the left and y from the top.</summary>
 		public static void Click(float x, float y) { click = new Vector2(x, y); }
 
-		public static void Finger(float x, float y, TouchPhase phase)
+		/// <summary>A finger by its id; a new finger comes after those already down.</summary>
+		public static void Finger(float x, float y, TouchPhase phase, int id = 0)
 		{
-			touches.Clear();
-			touches.Add(new Touch { position = new Vector2(x, Screen.height - y), phase = phase });
+			Touch touch = new Touch { fingerId = id, position = new Vector2(x, Screen.height - y), phase = phase };
+			int i = touches.FindIndex(t => t.fingerId == id);
+			if (i < 0)
+				touches.Add(touch);
+			else
+				touches[i] = touch;
 		}
 
 		/// <summary>Drops every object and builds the scene of that build index.</summary>
@@ -66,10 +71,9 @@ namespace UnityEngine
 			}
 			keys.Clear();
 			click = null;
-			if (touches.Any(t => t.phase == TouchPhase.Ended || t.phase == TouchPhase.Canceled))
-				touches.Clear();
-			else if (touches.Count > 0)
-				touches[0] = new Touch { position = touches[0].position, phase = TouchPhase.Stationary };
+			touches.RemoveAll(t => t.phase == TouchPhase.Ended || t.phase == TouchPhase.Canceled);
+			for (int i = 0; i < touches.Count; i++)
+				touches[i] = new Touch { fingerId = touches[i].fingerId, position = touches[i].position, phase = TouchPhase.Stationary };
 			if (pending is not int level)
 				return false;
 			pending = null;

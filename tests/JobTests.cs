@@ -399,6 +399,17 @@ public class JobTests
 	}
 
 	[Fact]
+	public void TheThrottleLeverKeepsItsFingerAndLetsGoWhenTheTouchIsCancelled()
+	{
+		Fly("takeOffButtonMethod", "level1");
+		Run("touch 100 500 began 1", "touch 850 440 began 2", "touch 100 500 ended 1", "touch 850 420 moved 2");
+		Assert.Equal(-15, Lever.position.y);
+		Run("touch 850 420 canceled 2", "touch 850 100 began 3");
+		Assert.Contains("texture gearTexture 815 405 120 42", Engine.drawn);
+		Assert.DoesNotContain("Throttle:", output.ToString());
+	}
+
+	[Fact]
 	public void BrakesShowOnTheRunwayAndRaiseDragWhileHeld()
 	{
 		Fly("takeOffButtonMethod", "level1");

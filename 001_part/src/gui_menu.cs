@@ -38,7 +38,7 @@ public class gui_menu : MonoBehaviour
     public Texture texBack;
     /// <summary>
     /// These static flags outlive scene loads, so their values carry into later visits to the menu
-    /// and into other scenes.
+    /// and into other scenes. Start sets main_window again, as the menu opens on its main window.
     /// </summary>
     public static bool isQuit = false;
     public static bool main_window = true;
@@ -71,6 +71,7 @@ public class gui_menu : MonoBehaviour
 	public virtual void Start(){
         
         LoadMyResources();//load resources with start
+        main_window = true;
         // Resets time to normal speed in case the previous scene left it scaled.
         Time.timeScale = 1;
         // Update relies on this AudioSource existing on the same object. If it is absent,

@@ -14,6 +14,7 @@ public class Throttle : MonoBehaviour
 	private Vector2 touchPos;
 	private bool startSession;
 	private int startSessionid;
+	private int startSessionFinger;
 	private float gearY;
 	private float gearTransY;
 	private bool airTouchLock;
@@ -64,8 +65,12 @@ public class Throttle : MonoBehaviour
 				{
 					startSession = true;
 					startSessionid = i;
+					startSessionFinger = touch.fingerId;
 				}	
 			}
+			// The lever follows its finger, whose index shifts when another finger lifts.
+			if(touch.fingerId == startSessionFinger)
+				startSessionid = i;
 
 		}
 		if(startSession)
@@ -95,7 +100,7 @@ public class Throttle : MonoBehaviour
 			{
 				gearY = Screen.height * 0.85f;
 			}
-			if(Input.GetTouch(startSessionid).phase == TouchPhase.Ended)
+			if(Input.GetTouch(startSessionid).phase == TouchPhase.Ended || Input.GetTouch(startSessionid).phase == TouchPhase.Canceled)
 			{
 				startSession =  false;
 			}

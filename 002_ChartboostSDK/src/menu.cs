@@ -85,8 +85,8 @@ public class menu : MonoBehaviour
 	float SH=Screen.height;
 
 	/// <summary>
-	/// Static, so these flags survive scene loads and are still set when the menu scene is entered
-	/// again.
+	/// Static, so these flags survive scene loads. Start sets main_window again, as the menu scene
+	/// opens on its main window.
 	/// </summary>
 	public static bool main_window=true;
 
@@ -147,6 +147,7 @@ public class menu : MonoBehaviour
 	{	
 
 		rootPanel.SetActive(true);
+		main_window = true;
 
 		quitDg.SetActive(false);
 
