@@ -32,8 +32,6 @@ public class levelManager : MonoBehaviour {
 	void Start () 
 	{
 			levelClearMenu.SetActive(false);
-			
-			int output=PlayerPrefs.GetInt("levelNo");
 
 		// Exactly one level object of the mode is activated. Objects from the other mode are left
 		// as the scene has them.

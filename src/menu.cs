@@ -157,7 +157,7 @@ public class menu : MonoBehaviour
 		level_meuTakeOff.SetActive(false);
 		modes.SetActive(false);
 
-		MenuAudio = GetComponent<AudioSource>() as AudioSource;
+		MenuAudio = GetComponent<AudioSource>();
 		
 		// A missing key or "True" marks first run, so button controls show as selected until the
 		// player picks one.

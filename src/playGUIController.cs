@@ -9,7 +9,7 @@ public class playGUIController : MonoBehaviour {
 	
 	void Start () 
 	{
-		playerPlane = GameObject.Find("Example") as GameObject;
+		playerPlane = GameObject.Find("Example");
 		
 		isBrake = false;
 	}

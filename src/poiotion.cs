@@ -6,7 +6,7 @@ public class poiotion : MonoBehaviour {
 
 	void Start () {
 
-		cam = GetComponent<GUITexture>() as GUITexture;
+		cam = GetComponent<GUITexture>();
 
 	}
 	
