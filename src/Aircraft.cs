@@ -7,11 +7,11 @@ using UnityEngine;
 public class Aircraft : MonoBehaviour {
 
 	public static int speed_result;
-	public static int result1;
+	public static int altitude_result;
 
 	void Update () {
 		speed_result = (int)GetComponent<Rigidbody>().velocity.magnitude;
-		result1 = (int)transform.position.y;
+		altitude_result = (int)transform.position.y;
 
 		if(collision.IsGameOver)
 		{

@@ -278,7 +278,7 @@ public class levelManager : MonoBehaviour {
 		// Prefixing string.Empty turns the numeric value into text.
 		speed.text = string.Empty+Aircraft.speed_result;
 		
-		altitude.text = string.Empty+Aircraft.result1;
+		altitude.text = string.Empty+Aircraft.altitude_result;
 
 	}
 }

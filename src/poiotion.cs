@@ -2,11 +2,11 @@ using UnityEngine;
 
 public class poiotion : MonoBehaviour {
 
-	GUITexture cam;
+	GUITexture gui;
 
 	void Start () {
 
-		cam = GetComponent<GUITexture>();
+		gui = GetComponent<GUITexture>();
 
 	}
 	
@@ -15,7 +15,7 @@ public class poiotion : MonoBehaviour {
 
 		// Redone every frame so the inset follows resolution changes. It is 7% of each screen
 		// dimension, placed at 5% and 88% of width and height.
-		cam.pixelInset = new Rect(Screen.width*0.05f, Screen.height*0.88f,
+		gui.pixelInset = new Rect(Screen.width*0.05f, Screen.height*0.88f,
 		                                  Screen.width*0.07f, Screen.height*0.07f);
 
 	}
